@@ -9,7 +9,7 @@ namespace MFDebugHangTest
         /// <summary>
         /// Shared counter that only the main loop reads and writes, so it needs no locking.
         /// </summary>
-        static int y;
+        static int counter;
 
         public static void Main()
         {
@@ -19,8 +19,8 @@ namespace MFDebugHangTest
             background2.Start();
             while(true)
             {
-                Debug.Print("Loop running : " + y.ToString());
-                y++;
+                Debug.Print("Loop running : " + counter.ToString());
+                counter++;
 
                 for (int i = 0; i < 50000; i++)
                 {
